@@ -35,9 +35,9 @@ namespace PublicTools
         /// <returns></returns>
         public static string GetTimeStamp(this DateTime dateTime)
         {
-            // Reads the clock at call time. Stripping "-", " " and ":" from this format leaves 17
+            // Formats the given date and time. Stripping "-", " " and ":" from this format leaves 17
             // digits: yyyyMMddHHmmssfff.
-            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff");
+            string now = dateTime.ToString("yyyy-MM-dd HH:mm:ss fff");
             now = now.Replace("-", "");
             now = now.Replace(" ", "");
             now = now.Replace(":", "");
