@@ -478,9 +478,18 @@ namespace PublicTools
         /// <returns></returns>
         public static double DateToJd(int year, int month, int day)
         {
-            // Packs the date as yyyy.mmdd so the calendar switch can be found with one comparison;
-            // for example, month 10, day 15 gives 1582.1015. Dates strictly between 1582.1005 and
-            // 1582.1014 fall in the reform gap and return 0.0.
+            // January and February count as months 13 and 14 of the previous year, so a leap day
+            // falls at the end of the counted year.
+            if (month < 2.5)
+            {
+                month += 12;
+                year -= 1;
+            }
+
+            // Packs the counted date as yyyy.mmdd so the calendar switch can be found with one
+            // comparison; for example, month 10, day 15 gives 1582.1015, and 1583-01-05 gives
+            // 1582.1305. Dates strictly between 1582.1005 and 1582.1014 fall in the reform gap and
+            // return 0.0. The Gregorian correction b is that of the counted year.
             double y = year + (month + day / 100.0) / 100.0;
             double b;
             if (y > 1582.1014)  //格里历
@@ -489,14 +498,6 @@ namespace PublicTools
                 b = 0.0;
             else
                 return 0.0;
-
-            // January and February count as months 13 and 14 of the previous year, so a leap day
-            // falls at the end of the counted year.
-            if (month < 2.5)
-            {
-                month += 12;
-                year -= 1;
-            }
 
             // Worked check: month 13 of 1999 with day 1 and b = -13 gives 730134 + 428 + 1 - 13 +
             // 1720994.5 = 2451544.5.
@@ -530,15 +531,15 @@ namespace PublicTools
         /// <returns></returns>
         private static string JdToDateS(double jd)
         {
-            // Values ending in .5, as DateToJd returns, move up to the whole number. Values with a
-            // fraction below .5 move down half a day.
+            // A JD is brought to the .5 that starts its own day, as DateToJd returns it: 2451544.5
+            // stays, and 2451545.0, noon of that day, goes to 2451544.5.
             if (jd - Math.Floor(jd) < 0.5)
             {
-                jd = jd - 0.5;
+                jd = Math.Floor(jd) - 0.5;
             }
             else
             {
-                jd = jd + 0.5;
+                jd = Math.Floor(jd) + 0.5;
             }
 
             int c;
@@ -564,6 +565,13 @@ namespace PublicTools
                 d = (int)(f + 122 - Math.Floor(30.6 * (c + 1)));
             }
 
+            // Months 13 and 14 are January and February of the next year.
+            if (c > 12)
+            {
+                c -= 12;
+                e += 1;
+            }
+
             return e + "-" + c + "-" + d;
         }
 
@@ -576,17 +584,17 @@ namespace PublicTools
         {
             if (jd - Math.Floor(jd) < 0.5)
             {
-                jd = jd - 0.5;
+                jd = Math.Floor(jd) - 0.5;
             }
             else
             {
-                jd = jd + 0.5;
+                jd = Math.Floor(jd) + 0.5;
             }
 
             // The Gregorian correction depends on the year being solved for, so the loop
             // recomputes the year and b until the year estimate equals the loop counter.
-            int i = (int)Math.Floor((jd - 0 - 1721116.5) / 365.25);
             double b = -10;
+            int i = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
             for (int y = 1582; y != i; y++)
             {
                 i = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
@@ -611,6 +619,12 @@ namespace PublicTools
             {
                 d = d - 1;
                 e = (int)(j + 122 - Math.Floor(30.6 * (d + 1)));
+            }
+
+            if (d > 12)
+            {
+                d -= 12;
+                i += 1;
             }
 
             return i + "-" + d + "-" + e;
