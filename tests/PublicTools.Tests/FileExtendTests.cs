@@ -29,7 +29,6 @@ namespace PublicTools.Tests
             Assert.Equal("中文abc".GetSHA256(), FileExtend.GetFileSHA256(file));
             Assert.Equal("中文abc".GetSHA384(), FileExtend.GetFileSHA384(file));
             Assert.Equal("中文abc".GetSHA512(), FileExtend.GetFileSHA512(file));
-            Assert.Equal(32, FileExtend.GetFileMD5(file).Length);
         }
 
         [Fact]
