@@ -220,9 +220,10 @@ namespace PublicTools
         }
 
         /// <summary>
-        /// One static list is shared by every GetAllFiles call, including calls made at the same
-        /// time from several threads.
+        /// Each thread has its own list, so GetAllFiles calls made at the same time from several
+        /// threads do not mix their files.
         /// </summary>
+        [System.ThreadStatic]
         private static List<string> _files;
 
         private static void getAllFiles(string path)

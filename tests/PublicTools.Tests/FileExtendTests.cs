@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Threading;
 using Xunit;
 
 namespace PublicTools.Tests
@@ -74,6 +76,35 @@ namespace PublicTools.Tests
             Assert.Equal(new[] { top }, FileExtend.GetFiles(root));
             Assert.Equal(new[] { top, deep }, FileExtend.GetAllFiles(root));
             Assert.Throws<DirectoryNotFoundException>(() => FileExtend.GetFiles(Path.Combine(root, "none")));
+
+            // Calls at the same time on two folders each get only their own folder's files.
+            string[] folders = { Path.Combine(root, "x"), Path.Combine(root, "y") };
+            foreach (string folder in folders)
+            {
+                Directory.CreateDirectory(folder);
+                for (int i = 0; i < 300; i++)
+                {
+                    File.WriteAllText(Path.Combine(folder, i + ".txt"), "");
+                }
+            }
+            var mixed = new bool[2];
+            var threads = new[] { 0, 1 }.Select(k => new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 100; i++)
+                    {
+                        mixed[k] |= FileExtend.GetAllFiles(folders[k]).Any(f => !f.StartsWith(folders[k]));
+                    }
+                }
+                catch (Exception)
+                {
+                    mixed[k] = true;
+                }
+            })).ToArray();
+            Array.ForEach(threads, t => t.Start());
+            Array.ForEach(threads, t => t.Join());
+            Assert.Equal(new[] { false, false }, mixed);
         }
     }
 }
