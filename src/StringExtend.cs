@@ -225,9 +225,11 @@ namespace PublicTools
             StringBuilder src1 = new StringBuilder();
             for (int i = 0; i < strUniL.Length; i++)
             {
-                // A non-hex piece throws FormatException. A value in the surrogate range or above
-                // 0x10FFFF throws ArgumentOutOfRangeException.
-                src1.Append(char.ConvertFromUtf32(System.Convert.ToInt32(strUniL[i], 16)));
+                // A non-hex piece throws FormatException. A value in the surrogate range is one half
+                // of a pair, as GetUnicodeCode writes it; a value above 0x10FFFF throws
+                // ArgumentOutOfRangeException.
+                int code = System.Convert.ToInt32(strUniL[i], 16);
+                src1.Append(code >= 0xD800 && code <= 0xDFFF ? ((char)code).ToString() : char.ConvertFromUtf32(code));
             }
             return src1.ToString();
         }

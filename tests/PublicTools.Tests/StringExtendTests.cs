@@ -46,6 +46,7 @@ namespace PublicTools.Tests
             Assert.Equal("6520013", "A中".GetUnicodeCodeD());
             Assert.Equal("A中", "0x410x4E2D".GetFromUnicode());
             Assert.Equal("A中", @"\u41\u4E2D".GetFromUnicode());
+            Assert.Equal("A😀", "A😀".GetUnicodeCode().GetFromUnicode());
             Assert.Equal("", "".GetUnicodeCode());
             Assert.Equal("", "".GetUnicodeCodeD());
             Assert.Equal("", "".GetFromUnicode());
