@@ -14,12 +14,13 @@ namespace PublicTools
         /// <returns>对应符号</returns>
         public static string GetConstellationsChar(string constellations)
         {
-            // The dictionary is rebuilt on every call. Keys must match exactly, including the 魔羯座
-            // spelling.
+            // The dictionary is rebuilt on every call. Keys must match exactly; Capricorn is keyed
+            // both as 摩羯座 and as 魔羯座.
             Dictionary<string, string> Dic = new Dictionary<string, string>();
             Dic.Add("白羊座", "♈"); Dic.Add("金牛座", "♉"); Dic.Add("双子座", "♊"); Dic.Add("巨蟹座", "♋");
             Dic.Add("狮子座", "♌"); Dic.Add("处女座", "♍"); Dic.Add("天秤座", "♎"); Dic.Add("天蝎座", "♏");
             Dic.Add("射手座", "♐"); Dic.Add("魔羯座", "♑"); Dic.Add("水瓶座", "♒"); Dic.Add("双鱼座", "♓");
+            Dic.Add("摩羯座", "♑");
             string value = "";
             try
             {

@@ -49,7 +49,7 @@ namespace PublicTools.Tests
         {
             Assert.Equal("♈", Symbol.GetConstellationsChar("白羊座"));
             Assert.Equal("♑", "魔羯座".GetConstellationsChar());
-            Assert.Null(Symbol.GetConstellationsChar("摩羯座"));
+            Assert.Null(Symbol.GetConstellationsChar("蛇夫座"));
             Assert.Equal("", Symbol.GetConstellationsChar(null));
         }
 
