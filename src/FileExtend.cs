@@ -47,23 +47,23 @@ namespace PublicTools
         /// <returns></returns>
         public static string GetFileSHA256(string fileName)
         {
-            string md5Str = "";
+            string sha256Str = "";
             if (File.Exists(fileName))
             {
-                using (var md5 = SHA256.Create())
+                using (var sha256 = SHA256.Create())
                 {
                     using (var stream = File.OpenRead(fileName))
                     {
-                        var hash = md5.ComputeHash(stream);
+                        var hash = sha256.ComputeHash(stream);
                         for (var i = 0; i < hash.Length; i++)
                         {
-                            md5Str += hash[i].ToString("X2");
+                            sha256Str += hash[i].ToString("X2");
                         }
                     }
                 }
             }
 
-            return md5Str;
+            return sha256Str;
         }
 
         /// <summary>
@@ -73,23 +73,23 @@ namespace PublicTools
         /// <returns></returns>
         public static string GetFileSHA384(string fileName)
         {
-            string md5Str = "";
+            string sha384Str = "";
             if (File.Exists(fileName))
             {
-                using (var md5 = SHA384.Create())
+                using (var sha384 = SHA384.Create())
                 {
                     using (var stream = File.OpenRead(fileName))
                     {
-                        var hash = md5.ComputeHash(stream);
+                        var hash = sha384.ComputeHash(stream);
                         for (var i = 0; i < hash.Length; i++)
                         {
-                            md5Str += hash[i].ToString("X2");
+                            sha384Str += hash[i].ToString("X2");
                         }
                     }
                 }
             }
 
-            return md5Str;
+            return sha384Str;
         }
 
         /// <summary>
@@ -99,23 +99,23 @@ namespace PublicTools
         /// <returns></returns>
         public static string GetFileSHA512(string fileName)
         {
-            string md5Str = "";
+            string sha512Str = "";
             if (File.Exists(fileName))
             {
-                using (var md5 = SHA512.Create())
+                using (var sha512 = SHA512.Create())
                 {
                     using (var stream = File.OpenRead(fileName))
                     {
-                        var hash = md5.ComputeHash(stream);
+                        var hash = sha512.ComputeHash(stream);
                         for (var i = 0; i < hash.Length; i++)
                         {
-                            md5Str += hash[i].ToString("X2");
+                            sha512Str += hash[i].ToString("X2");
                         }
                     }
                 }
             }
 
-            return md5Str;
+            return sha512Str;
         }
 
         /// <summary>
@@ -230,20 +230,20 @@ namespace PublicTools
         {
             // Depth first: a folder's own files are added before its subfolders are visited.
             DirectoryInfo dir = new DirectoryInfo(path);
-            FileInfo[] fil = dir.GetFiles();
-            DirectoryInfo[] dii = dir.GetDirectories();
+            FileInfo[] files = dir.GetFiles();
+            DirectoryInfo[] subDirs = dir.GetDirectories();
 
-            if (fil.Length != 0)
+            if (files.Length != 0)
             {
-                foreach (FileInfo f in fil)
+                foreach (FileInfo f in files)
                 {
                     _files.Add(f.FullName);
                 }
             }
 
-            if (dii.Length != 0)
+            if (subDirs.Length != 0)
             {
-                foreach (DirectoryInfo d in dii)
+                foreach (DirectoryInfo d in subDirs)
                 {
                     getAllFiles(d.FullName);
                 }
