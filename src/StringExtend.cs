@@ -17,20 +17,20 @@ namespace PublicTools
         /// <returns></returns>
         public static string GetMD5(this string text)
         {
-            string cl = "";
+            string hex = "";
             //加码
             byte[] source = Encoding.GetEncoding("utf-8").GetBytes(text);
             // The text is encoded as UTF-8 first, so the same characters always give the same hash
             // regardless of the system code page. A null text throws from GetBytes.
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            byte[] siphertext = md5.ComputeHash(source);
-            for (int i = 0; i < siphertext.Length; i++)
+            byte[] hash = md5.ComputeHash(source);
+            for (int i = 0; i < hash.Length; i++)
             {
                 // Each byte becomes two lower-case hex digits, which are upper-cased at the end.
                 // The result is always 32 characters.
-                cl += siphertext[i].ToString("x2");
+                hex += hash[i].ToString("x2");
             }
-            return cl.ToUpper();
+            return hex.ToUpper();
         }
 
         /// <summary>
@@ -41,15 +41,15 @@ namespace PublicTools
         public static string GetSHA256(this string text)
         {
             SHA256 crypt = SHA256.Create();
-            byte[] crypto = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
-            string Cl = "";
-            for (int i = 0; i < crypto.Length; i++)
+            byte[] hash = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
+            string hex = "";
+            for (int i = 0; i < hash.Length; i++)
             {
                 // "X2" gives two upper-case digits per byte, so the result is always 64 characters
                 // (32 bytes).
-                Cl += crypto[i].ToString("X2");
+                hex += hash[i].ToString("X2");
             }
-            return Cl;
+            return hex;
         }
 
         /// <summary>
@@ -60,14 +60,14 @@ namespace PublicTools
         public static string GetSHA384(this string text)
         {
             SHA384 crypt = SHA384.Create();
-            byte[] crypto = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
-            string Cl = "";
-            for (int i = 0; i < crypto.Length; i++)
+            byte[] hash = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
+            string hex = "";
+            for (int i = 0; i < hash.Length; i++)
             {
                 // The result is always 96 upper-case hex characters (48 bytes).
-                Cl += crypto[i].ToString("X2");
+                hex += hash[i].ToString("X2");
             }
-            return Cl;
+            return hex;
         }
 
         /// <summary>
@@ -78,14 +78,14 @@ namespace PublicTools
         public static string GetSHA512(this string text)
         {
             SHA512 crypt = SHA512.Create();
-            byte[] crypto = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
-            string Cl = "";
-            for (int i = 0; i < crypto.Length; i++)
+            byte[] hash = crypt.ComputeHash(Encoding.UTF8.GetBytes(text));
+            string hex = "";
+            for (int i = 0; i < hash.Length; i++)
             {
                 // The result is always 128 upper-case hex characters (64 bytes).
-                Cl += crypto[i].ToString("X2");
+                hex += hash[i].ToString("X2");
             }
-            return Cl;
+            return hex;
         }
 
 
@@ -243,11 +243,11 @@ namespace PublicTools
         {
             string[] tos = { "○", "一", "二", "三", "四", "五", "六", "七", "八", "九" };
             StringBuilder sb = new StringBuilder();
-            foreach (char cec in number.ToCharArray())
+            foreach (char digit in number)
             {
                 // Every character must be an ASCII digit. Anything else, including a sign or a
                 // space, throws FormatException from int.Parse, and a null number throws.
-                int i = int.Parse(cec.ToString());
+                int i = int.Parse(digit.ToString());
                 sb.Append(tos[i]);
             }
             return sb.ToString();
@@ -263,11 +263,11 @@ namespace PublicTools
             string[] tos = { "零", "壹", "贰", "叁", "肆", "伍", "陆", "柒", "捌", "玖" };
 
             StringBuilder sb = new StringBuilder();
-            foreach (char cec in number)
+            foreach (char digit in number)
             {
                 // Each digit maps independently with no place values. For example, "105" gives
                 // 壹零伍, not a number reading.
-                int i = int.Parse(cec.ToString());
+                int i = int.Parse(digit.ToString());
                 sb.Append(tos[i]);
             }
             return sb.ToString();
