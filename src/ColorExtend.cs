@@ -82,8 +82,7 @@ namespace PublicTools
         /// <returns></returns>
         public static Color GetChineseColor(string chinesecolor)
         {
-            // This value is always overwritten by the out argument below.
-            Color color = Color.FromArgb(255, 0, 0, 0);
+            Color color;
             // A failed TryGetValue writes default(Color), which is transparent, so opaque black
             // has to be set again. A null name makes the dictionary throw ArgumentNullException.
             if (!ChineseColor().TryGetValue(chinesecolor, out color))
