@@ -542,37 +542,35 @@ namespace PublicTools
                 jd = Math.Floor(jd) + 0.5;
             }
 
-            int c;
-            int d = 1;
             // Estimates a year counted from March, then corrects the case where the remainder
             // lands exactly on 0.
-            int e = (int)Math.Floor((jd - 0 - 1721116.5) / 365.25);
+            int year = (int)Math.Floor((jd - 1721116.5) / 365.25);
 
-            double f = jd - 1721116.5 - Math.Floor(365.25 * e);
-            if (f == 0)
+            double dayOffset = jd - 1721116.5 - Math.Floor(365.25 * year);
+            if (dayOffset == 0)
             {
-                e -= 1;
-                f = jd - 1721116.5 - Math.Floor(365.25 * e);
+                year -= 1;
+                dayOffset = jd - 1721116.5 - Math.Floor(365.25 * year);
             }
 
             // Finds the month from the day offset, using the same 30.6-day step as DateToJd. If
             // the day comes out as 0, the previous month is used.
-            c = (int)(Math.Floor((f + 122) / 30.6) - 1);
-            d = (int)(f + 122 - Math.Floor(30.6 * (c + 1)));
-            if (d == 0)
+            int month = (int)(Math.Floor((dayOffset + 122) / 30.6) - 1);
+            int day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
+            if (day == 0)
             {
-                c = c - 1;
-                d = (int)(f + 122 - Math.Floor(30.6 * (c + 1)));
+                month = month - 1;
+                day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
             }
 
             // Months 13 and 14 are January and February of the next year.
-            if (c > 12)
+            if (month > 12)
             {
-                c -= 12;
-                e += 1;
+                month -= 12;
+                year += 1;
             }
 
-            return e + "-" + c + "-" + d;
+            return year + "-" + month + "-" + day;
         }
 
         /// <summary>
@@ -594,40 +592,38 @@ namespace PublicTools
             // The Gregorian correction depends on the year being solved for, so the loop
             // recomputes the year and b until the year estimate equals the loop counter.
             double b = -10;
-            int i = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
-            for (int y = 1582; y != i; y++)
+            int year = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
+            for (int y = 1582; y != year; y++)
             {
-                i = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
-                b = -Math.Floor((double)(i / 100f)) + Math.Floor((double)(i / 400f)) + 2;
+                year = (int)Math.Floor((jd - 1721116.5 - b) / 365.25);
+                b = -Math.Floor(year / 100f) + Math.Floor(year / 400f) + 2;
             }
 
             // This is the same zero-remainder step-back as in JdToDateS, with b recomputed for the
             // earlier year.
-            double j = jd - b - 1721116.5 - Math.Floor(365.25 * i);
-            if (j == 0)
+            double dayOffset = jd - b - 1721116.5 - Math.Floor(365.25 * year);
+            if (dayOffset == 0)
             {
-                i = i - 1;
-                b = -Math.Floor(i / 100.0) + Math.Floor(i / 400.0) + 2;
-                j = jd - b - 1721116.5 - Math.Floor(365.25 * i);
+                year = year - 1;
+                b = -Math.Floor(year / 100.0) + Math.Floor(year / 400.0) + 2;
+                dayOffset = jd - b - 1721116.5 - Math.Floor(365.25 * year);
             }
 
-            int d = 3;
-            int e = 1;
-            d = (int)(Math.Floor((j + 122) / 30.6) - 1);
-            e = (int)(j + 122 - Math.Floor(30.6 * (d + 1)));
-            if (e == 0)
+            int month = (int)(Math.Floor((dayOffset + 122) / 30.6) - 1);
+            int day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
+            if (day == 0)
             {
-                d = d - 1;
-                e = (int)(j + 122 - Math.Floor(30.6 * (d + 1)));
+                month = month - 1;
+                day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
             }
 
-            if (d > 12)
+            if (month > 12)
             {
-                d -= 12;
-                i += 1;
+                month -= 12;
+                year += 1;
             }
 
-            return i + "-" + d + "-" + e;
+            return year + "-" + month + "-" + day;
         }
     }
 }
