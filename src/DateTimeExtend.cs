@@ -406,20 +406,20 @@ namespace PublicTools
         /// <returns></returns>
         public static string ToZodiacSign(int year)
         {
-            string[] Chars = new string[] { "鸡", "猴", "羊", "马", "蛇", "龙", "兔", "虎", "牛", "鼠", "猪", "狗" };
-            string[] Chars2 = new string[] { "猴", "鸡", "狗", "猪", "鼠", "牛", "虎", "兔", "龙", "蛇", "马", "羊" };
-            // Both tables are indexed by |year| % 12. Positive years use Chars2; for example, 2020
+            string[] animalsB = new string[] { "鸡", "猴", "羊", "马", "蛇", "龙", "兔", "虎", "牛", "鼠", "猪", "狗" };
+            string[] animalsA = new string[] { "猴", "鸡", "狗", "猪", "鼠", "牛", "虎", "兔", "龙", "蛇", "马", "羊" };
+            // Both tables are indexed by |year| % 12. Positive years use animalsA; for example, 2020
             // % 12 = 4 gives 鼠. Negative years count back with no year 0, so -1 gives 猴. Year 0
             // gives "".
             int i = Math.Abs(year) % 12;
 
             if (year > 0)
             {
-                return Chars2[i];
+                return animalsA[i];
             }
             else if (year < 0)
             {
-                return Chars[i];
+                return animalsB[i];
             }
 
             return "";
@@ -427,24 +427,24 @@ namespace PublicTools
 
         public static string CalToGanzhi(int year)//公历换干支
         {
-            string[] diganA = new string[] { "庚", "辛", "壬", "癸", "甲", "乙", "丙", "丁", "戊", "己" };
+            string[] ganA = new string[] { "庚", "辛", "壬", "癸", "甲", "乙", "丙", "丁", "戊", "己" };
             string[] zhiA = new string[] { "申", "酉", "戌", "亥", "子", "丑", "寅", "卯", "辰", "巳", "午", "未" };
-            string[] diganB = new string[] { "辛", "庚", "己", "戊", "丁", "丙", "乙", "甲", "癸", "壬" };
+            string[] ganB = new string[] { "辛", "庚", "己", "戊", "丁", "丙", "乙", "甲", "癸", "壬" };
             string[] zhiB = new string[] { "酉", "申", "未", "午", "巳", "辰", "卯", "寅", "丑", "子", "亥", "戌" };
 
             // The stem is |year| % 10 and the branch is |year| % 12. For example, 1984 gives 4 and
             // 4, which is 甲子. Negative years use the reversed B tables, so -1 gives 庚申. Year 0
             // gives "".
-            int xx = Math.Abs(year) % 10;
-            int y = Math.Abs(year) % 12;
+            int stem = Math.Abs(year) % 10;
+            int branch = Math.Abs(year) % 12;
 
             if (year > 0)
             {
-                return diganA[xx] + zhiA[y];
+                return ganA[stem] + zhiA[branch];
             }
             else if (year < 0)
             {
-                return diganB[xx] + zhiB[y];
+                return ganB[stem] + zhiB[branch];
             }
 
             return "";
@@ -501,8 +501,7 @@ namespace PublicTools
 
             // Worked check: month 13 of 1999 with day 1 and b = -13 gives 730134 + 428 + 1 - 13 +
             // 1720994.5 = 2451544.5.
-            y = Math.Floor(365.25 * year) + Math.Floor(30.6 * (month + 1)) + day + b + 1720994.5;
-            return y;
+            return Math.Floor(365.25 * year) + Math.Floor(30.6 * (month + 1)) + day + b + 1720994.5;
         }
 
         /// <summary>
