@@ -552,24 +552,7 @@ namespace PublicTools
                 dayOffset = jd - 1721116.5 - Math.Floor(365.25 * year);
             }
 
-            // Finds the month from the day offset, using the same 30.6-day step as DateToJd. If
-            // the day comes out as 0, the previous month is used.
-            int month = (int)(Math.Floor((dayOffset + 122) / 30.6) - 1);
-            int day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
-            if (day == 0)
-            {
-                month = month - 1;
-                day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
-            }
-
-            // Months 13 and 14 are January and February of the next year.
-            if (month > 12)
-            {
-                month -= 12;
-                year += 1;
-            }
-
-            return year + "-" + month + "-" + day;
+            return ToDateText(year, dayOffset);
         }
 
         /// <summary>
@@ -608,6 +591,19 @@ namespace PublicTools
                 dayOffset = jd - b - 1721116.5 - Math.Floor(365.25 * year);
             }
 
+            return ToDateText(year, dayOffset);
+        }
+
+        /// <summary>
+        /// 由三月起算的年份与日偏移得出年月日
+        /// </summary>
+        /// <param name="year">三月起算的年份</param>
+        /// <param name="dayOffset">该年自三月一日起的日序（三月一日为1）</param>
+        /// <returns></returns>
+        private static string ToDateText(int year, double dayOffset)
+        {
+            // Finds the month from the day offset, using the same 30.6-day step as DateToJd. If
+            // the day comes out as 0, the previous month is used.
             int month = (int)(Math.Floor((dayOffset + 122) / 30.6) - 1);
             int day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
             if (day == 0)
@@ -616,6 +612,7 @@ namespace PublicTools
                 day = (int)(dayOffset + 122 - Math.Floor(30.6 * (month + 1)));
             }
 
+            // Months 13 and 14 are January and February of the next year.
             if (month > 12)
             {
                 month -= 12;
